@@ -1,0 +1,7 @@
+using _Microsoft.Android.Resource.Designer;
+
+namespace OBDEVAN.Santa.Mobile;
+
+public class Resource : ResourceConstant
+{
+}

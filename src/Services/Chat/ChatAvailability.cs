@@ -1,0 +1,8 @@
+namespace OBDEVAN.Santa.Mobile.Services.Chat;
+
+public enum ChatAvailability
+{
+    Available,
+    Unreachable,
+    Unavailable
+}
