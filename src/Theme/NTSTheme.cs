@@ -10,9 +10,9 @@ internal class NTSTheme : MudTheme
 {
     public NTSTheme()
     {
-        this.Palette = new PaletteLight()
+        this.PaletteLight = new PaletteLight()
         {
-            TextPrimary = Colors.Grey.Lighten2,
+            TextPrimary = Colors.Gray.Lighten2,
             TextSecondary = Colors.LightBlue.Lighten4,
             Secondary = Colors.LightBlue.Lighten4,
             Background = new MudColor("#1D3D5A"),

@@ -66,7 +66,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Utility
         global::MudBlazor.MudMessageBox mbox;
         public async void PromptAndNavigate(string destinationUrl)
         {
-            bool? result = await mbox.Show();
+            bool? result = await mbox.ShowAsync();
 
             if(result != null && result == true)
             {

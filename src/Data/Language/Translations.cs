@@ -1037,4 +1037,14 @@ public class Translations
 
    [JsonPropertyName("7142377288018209199")]
    public string _7142377288018209199 { get; set; }
+
+   public string ObdevanMission { get; set; }
+
+   public string HowOBDEVANTracksSanta { get; set; }
+
+   public string OurTeam { get; set; }
+
+   public string WhyOBDEVANTracksSanta { get; set; }
+
+   public string ParticipateVirtualOperation { get; set; }
 }

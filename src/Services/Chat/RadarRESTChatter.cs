@@ -7,11 +7,12 @@ namespace OBDEVAN.Santa.Mobile.Services.Chat;
 
 internal class RadarRESTChatter : IChatter
 {
-    private const string OBDEVAN_CHAT_API_URI = @"https://chat.tracker-service.example/api/directline/token";
+    private static readonly string OBDEVAN_CHAT_API_URI = Environment.GetEnvironmentVariable("OBDEVAN_CHAT_TOKEN_URI") ?? @"https://chat.tracker-service.example/api/directline/token";
 
     private static readonly HttpClient client = new();
-    private const string BOT_FRAMEWORK_CONVERSATION_BASE_URI = "https://directline.botframework.com/v3/directline/conversations/";
-    private const string BOT_FRAMEWORK_REFRESH_URI = "https://directline.botframework.com/v3/directline/tokens/refresh";
+    private static readonly string BOT_FRAMEWORK_BASE_URI = Environment.GetEnvironmentVariable("OBDEVAN_DIRECTLINE_BASE_URI") ?? "https://directline.botframework.com/v3/directline/";
+    private static readonly string BOT_FRAMEWORK_CONVERSATION_BASE_URI = BOT_FRAMEWORK_BASE_URI + "conversations/";
+    private static readonly string BOT_FRAMEWORK_REFRESH_URI = BOT_FRAMEWORK_BASE_URI + "tokens/refresh";
     private const int MAX_POLL_ATTEMPTS = 3;
 
     public event EventHandler<ChatMessage> ChatReceived;

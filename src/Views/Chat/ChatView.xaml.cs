@@ -7,6 +7,8 @@
  * the end of chatStack.
  */
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Graphics;
+using Button = Microsoft.Maui.Controls.Button;
 using OBDEVAN.Santa.Mobile.Services.Chat;
 using System.Runtime.Versioning;
 

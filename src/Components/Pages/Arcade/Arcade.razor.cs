@@ -7,7 +7,6 @@ using OBDEVAN.Santa.Mobile.Data.Games;
 using OBDEVAN.Santa.Mobile.Enumerations;
 using OBDEVAN.Santa.Mobile.Services.Language;
 using OBDEVAN.Santa.Mobile.Services.SantaTracker;
-using OBDEVAN.Santa.Mobile.Utilities;
 using System.Text.Json;
 using Color = MudBlazor.Color;
 using Justify = MudBlazor.Justify;

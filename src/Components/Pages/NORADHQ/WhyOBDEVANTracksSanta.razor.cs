@@ -3,7 +3,6 @@
 namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
 {
     using Microsoft.AspNetCore.Components;
-    using Microsoft.AspNetCore.Components.Authorization;
     using Microsoft.AspNetCore.Components.Forms;
     using Microsoft.AspNetCore.Components.Rendering;
     using Microsoft.AspNetCore.Components.Routing;
@@ -13,14 +12,8 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
     using MudBlazor;
     using OBDEVAN.Santa.Mobile;
     using OBDEVAN.Santa.Mobile.Components;
-    using OBDEVAN.Santa.Mobile.Components.Forms;
-    using OBDEVAN.Santa.Mobile.Components.Forms.Language;
     using OBDEVAN.Santa.Mobile.Components.Frames;
     using OBDEVAN.Santa.Mobile.Services.Language;
-    using OBDEVAN.Santa.Mobile.Shared;
-    using OBDEVAN.Santa.Mobile.Shared.Models;
-    using OBDEVAN.Santa.Mobile.Shared.Models.Cookies;
-    using OBDEVAN.Santa.Mobile.Shared.Models.HttpResults;
     using System.Net.Http;
     using System.Net.Http.Headers;
     using System.Net.Http.Json;

@@ -8,7 +8,7 @@ using System.Globalization;
 namespace OBDEVAN.Santa.Mobile.Services.SantaTracker.DateTimeRetriever;
 internal class CountdownDateTimeAPIRetriever : IDateTimeRetriever
 {
-    private const string APISourcePath = "https://functions.countdown.example/api/timer";
+    private static readonly string APISourcePath = Environment.GetEnvironmentVariable("OBDEVAN_COUNTDOWN_API_URI") ?? "https://functions.countdown.example/api/timer";
     private const string EnglishUSCulture = "en-US";
 
     private const string APIDateTimeFormatting = "M/d/yyyy h:mm:ss tt";

@@ -1,0 +1,11 @@
+namespace OBDEVAN.Santa.Mobile;
+
+public partial class App : Application
+{
+    public App()
+    {
+        InitializeComponent();
+
+        MainPage = new MainPage();
+    }
+}
