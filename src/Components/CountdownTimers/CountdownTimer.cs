@@ -60,7 +60,7 @@ namespace OBDEVAN.Santa.Mobile.Components.CountdownTimers
                     __builder2.AddComponentParameter(15, "Variant", Variant.Filled);
                     __builder2.AddComponentParameter(16, "Color", Color.Success);
                     __builder2.AddComponentParameter(17, "StartIcon", Icons.Material.Filled.RocketLaunch);
-                    __builder2.AddComponentParameter(18, "OnClick", EventCallback.Factory.Create(this, santaTrackerService.LaunchSantaTracker));
+                    __builder2.AddComponentParameter(18, "OnClick", EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, santaTrackerService.LaunchSantaTracker));
                     __builder2.AddAttribute(19, "ChildContent", (RenderFragment)(__builder3 => __builder3.AddContent(20, "Track Santa")));
                     __builder2.CloseComponent();
                 }

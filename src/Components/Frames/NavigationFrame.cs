@@ -27,7 +27,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Frames
             __builder.AddComponentParameter(4, "Color", Color.Secondary);
             __builder.AddComponentParameter(5, "Class", "navigation-back");
             __builder.AddComponentParameter(6, "Style", "position:relative;z-index:10;");
-            __builder.AddComponentParameter(7, "OnClick", EventCallback.Factory.Create(this, GoBack));
+            __builder.AddComponentParameter(7, "OnClick", EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, GoBack));
             __builder.CloseComponent();
             __builder.AddContent(8, ChildContent);
             __builder.CloseElement();
