@@ -10,7 +10,7 @@ namespace OBDEVAN.Santa.Mobile.Tests;
 
 public class SantaTrackerTests
 {
-    private class FixedClock : IDateTimeRetriever
+    internal class FixedClock : IDateTimeRetriever
     {
         public DateTime Now;
         public int Calls;
@@ -19,7 +19,7 @@ public class SantaTrackerTests
     }
 
     /// <summary>A tracker as MauiProgram joins it, once its first tick has run.</summary>
-    private static SantaTrackerService Tracker(IDateTimeRetriever remote = null, IDateTimeRetriever local = null)
+    internal static SantaTrackerService Tracker(IDateTimeRetriever remote = null, IDateTimeRetriever local = null)
     {
         _ = Device.Activity;
         var ticked = new ManualResetEventSlim();
