@@ -2,6 +2,7 @@ using System.Net;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using Microsoft.AspNetCore.Builder;
 
 namespace OBDEVAN.Santa.Mobile.Tests;
 
@@ -62,5 +63,26 @@ public static class ScriptedClock
             }
         });
         return httpListener;
+    }
+}
+
+/// <summary>The stand-in chat servers at <see cref="Remote.ServersUri"/>, started and stopped by the tests.</summary>
+public static class ChatServers
+{
+    private static WebApplication app;
+
+    public static void Start()
+    {
+        if (app != null)
+            return;
+        app = StandInServers.Create(Remote.ServersUri, null);
+        app.StartAsync().Wait();
+    }
+
+    public static void Stop()
+    {
+        app?.StopAsync().Wait();
+        app?.DisposeAsync().AsTask().Wait();
+        app = null;
     }
 }

@@ -4,6 +4,8 @@
 using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Hosting;
 using Microsoft.Maui.Storage;
@@ -76,6 +78,7 @@ namespace Microsoft.Maui
             DispatcherProvider.SetCurrent(new MainDispatcherProvider());
             typeof(ApplicationModel.MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
                 .Invoke(null, new object[] { (Func<bool>)(() => Thread.CurrentThread == mainThread), (Action<Action>)Post });
+            DependencyService.RegisterSingleton<IFontNamedSizeService>(new AndroidNamedSizes());
             typeof(FileSystem).GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)!
                 .Invoke(null, new object[] { new AppPackageFileSystem() });
         }
@@ -165,6 +168,21 @@ namespace Microsoft.Maui
                 if (timer != null)
                     Tick?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>Android's named font sizes, in scaled pixels.</summary>
+        private class AndroidNamedSizes : IFontNamedSizeService
+        {
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+            {
+                NamedSize.Micro => 10,
+                NamedSize.Medium => 17,
+                NamedSize.Large => 22,
+                NamedSize.Body or NamedSize.Subtitle => 16,
+                NamedSize.Title => 24,
+                NamedSize.Caption => 12,
+                _ => 14
+            };
         }
 
         /// <summary>App-package files are the files MAUI packs into the app, beside the app's assembly.</summary>
