@@ -27,6 +27,9 @@ var activity = await PlatformServices.InvokeAsync(() =>
     mainActivity.Create();
     return mainActivity;
 });
+// MAUI pages have no renderer here: the device tells when one opens or closes over the web view.
+Application.Current.ModalPushed += (_, e) => Console.WriteLine($"Page opened: {e.Modal.GetType().Name}");
+Application.Current.ModalPopped += (_, e) => Console.WriteLine($"Page closed: {e.Modal.GetType().Name}");
 var page = (ContentPage)((Window)activity.Window).Page;
 var webView = (BlazorWebView)page.Content;
 var manager = await webView.StartAsync(MauiApplication.Current.Services, appBaseUri, web.Environment.WebRootFileProvider);
