@@ -10,7 +10,7 @@ namespace OBDEVAN.Santa.Mobile.Tests;
 public class ArcadeTests
 {
     /// <summary>The arcade page with the device's clock on the given day.</summary>
-    private static async Task<(BunitContext Context, IReadOnlyList<IRenderedComponent<ArcadeTile>> Tiles)> ArcadeOn(DateTime deviceDay)
+    private static (BunitContext Context, IReadOnlyList<IRenderedComponent<ArcadeTile>> Tiles) ArcadeOn(DateTime deviceDay)
     {
         var context = Device.Context();
         context.Services.AddSingleton(SantaTrackerTests.Tracker(new SantaTrackerTests.FixedClock(DateTime.UtcNow), new SantaTrackerTests.FixedClock(deviceDay)));
@@ -27,7 +27,7 @@ public class ArcadeTests
     [InlineData(24)]
     public async Task December_days_up_to_today_show_their_games_and_later_days_are_locked(int today)
     {
-        var (context, tiles) = await ArcadeOn(new DateTime(2026, 12, today, 12, 0, 0, DateTimeKind.Utc));
+        var (context, tiles) = ArcadeOn(new DateTime(2026, 12, today, 12, 0, 0, DateTimeKind.Utc));
         await using var _ = context;
 
         Assert.Equal($"assets/images/arcade/games/{today}.png", tiles[0].Instance.TileImageSrc);
@@ -38,7 +38,7 @@ public class ArcadeTests
     [Fact]
     public async Task Outside_December_every_game_is_locked()
     {
-        var (context, tiles) = await ArcadeOn(new DateTime(2026, 11, 30, 12, 0, 0, DateTimeKind.Utc));
+        var (context, tiles) = ArcadeOn(new DateTime(2026, 11, 30, 12, 0, 0, DateTimeKind.Utc));
         await using var _ = context;
 
         Assert.Equal(Enumerable.Range(1, 24).Select(d => $"assets/images/arcade/tiles/{d}.png").Prepend("assets/images/arcade/tiles/1.png"), Images(tiles));
@@ -48,7 +48,7 @@ public class ArcadeTests
     public async Task Unlocked_tile_opens_its_game_which_back_image_or_back_button_closes_and_locked_tile_does_nothing()
     {
         Device.CloseModals();
-        var (context, tiles) = await ArcadeOn(new DateTime(2026, 12, 3, 12, 0, 0, DateTimeKind.Utc));
+        var (context, tiles) = ArcadeOn(new DateTime(2026, 12, 3, 12, 0, 0, DateTimeKind.Utc));
         await using var _ = context;
 
         tiles[5].Find(".mud-paper").Click();

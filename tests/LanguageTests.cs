@@ -39,16 +39,23 @@ public class LanguageTests
     [Fact]
     public void Every_shipped_language_has_each_text_that_English_has()
     {
-        var english = new LanguageService();
-        foreach (var language in english.SupportedLanguages)
+        var (culture, defaultCulture) = (CultureInfo.CurrentUICulture, CultureInfo.DefaultThreadCurrentUICulture);
+        try
         {
-            var other = new LanguageService();
-            other.ChangeLanguage(language);
-            foreach (var text in typeof(Translations).GetProperties().Where(p => p.GetValue(english.TextTranslations) != null))
-                Assert.False(string.IsNullOrWhiteSpace((string)text.GetValue(other.TextTranslations)), $"{language.Name}: {text.Name}");
-            Assert.NotNull(other.NestedTranslation.exitingWebsiteAlert.content3);
+            var english = new LanguageService();
+            foreach (var language in english.SupportedLanguages)
+            {
+                var other = new LanguageService();
+                other.ChangeLanguage(language);
+                foreach (var text in typeof(Translations).GetProperties().Where(p => p.GetValue(english.TextTranslations) != null))
+                    Assert.False(string.IsNullOrWhiteSpace((string)text.GetValue(other.TextTranslations)), $"{language.Name}: {text.Name}");
+                Assert.NotNull(other.NestedTranslation.exitingWebsiteAlert.content3);
+            }
         }
-        CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.InvariantCulture;
+        finally
+        {
+            (CultureInfo.CurrentUICulture, CultureInfo.DefaultThreadCurrentUICulture) = (culture, defaultCulture);
+        }
     }
 
     [Fact]

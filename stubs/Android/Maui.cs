@@ -1,6 +1,6 @@
 // Stand-in for MAUI's Android platform layer (MauiApplication, MauiAppCompatActivity) and for the
-// platform services that plain net10.0 lacks: the main thread with its dispatcher, and the app-package
-// files. They are set up when the application starts, as MAUI does on a device.
+// platform services that plain net10.0 lacks: the main thread with its dispatcher, the app-package
+// files and the named font sizes. They are set up when the application starts, as MAUI does on a device.
 using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;

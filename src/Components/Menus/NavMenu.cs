@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Routing;
 using MudBlazor;
-using OBDEVAN.Santa.Mobile.Data.Language;
 using OBDEVAN.Santa.Mobile.Services.Language;
 
 namespace OBDEVAN.Santa.Mobile.Components.Menus;
@@ -46,16 +45,11 @@ public class NavMenu : ComponentBase
             {
                 __builder2.OpenComponent<MudNavLink>(9);
                 __builder2.AddComponentParameter(10, "Icon", Icons.Material.Filled.Language);
-                __builder2.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => ChangeLanguage(language)));
+                __builder2.AddComponentParameter(11, "OnClick", EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => languageService.ChangeLanguage(language)));
                 __builder2.AddAttribute(12, "ChildContent", (RenderFragment)(__builder3 => __builder3.AddContent(13, language.Name)));
                 __builder2.CloseComponent();
             }
         }));
         __builder.CloseComponent();
-    }
-
-    private void ChangeLanguage(SupportedLanguage language)
-    {
-        languageService.ChangeLanguage(language);
     }
 }
