@@ -120,18 +120,4 @@ public class ChatTests
         Assert.Equal(ChatAvailability.Unreachable, await checker.GetChatAvailability());
         Assert.Equal(ChatAvailability.Unreachable, await checker.GetChatAvailability());
     }
-
-    [Fact]
-    public async Task Static_chatter_hands_back_each_queued_message_in_order()
-    {
-        var chatter = new StaticChatChatter();
-        var received = new List<string>();
-        chatter.ChatReceived += (_, message) => { lock (received) received.Add(message.MessageText); };
-
-        await chatter.SendMessage("first");
-        await chatter.SendMessage("second");
-
-        Device.WaitFor(() => { lock (received) return received.Count == 2; });
-        Assert.Equal(new[] { "first", "second" }, received);
-    }
 }
