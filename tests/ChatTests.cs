@@ -98,6 +98,7 @@ public class ChatTests
         var second = Conversation(chatter);
         Assert.Equal(first.Id, second.Id);
         Assert.NotEqual(first.Token, second.Token);
+        Device.WaitFor(() => { lock (replies) return replies.Count == 2; });
 
         ChatServers.Stop();
         ChatServers.Start();
