@@ -82,8 +82,7 @@ internal class RadarRESTChatter : IChatter
         try
         {
             StringContent httpContent = new StringContent(string.Empty);
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", chatAuth.Token);
-            var response = await client.PostAsync(BOT_FRAMEWORK_CONVERSATION_BASE_URI, httpContent);
+            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_CONVERSATION_BASE_URI) { Content = httpContent, Headers = { Authorization = new AuthenticationHeaderValue("Bearer", chatAuth.Token) } });
 
             if (response.IsSuccessStatusCode)
             {
@@ -124,8 +123,7 @@ internal class RadarRESTChatter : IChatter
         string jsonMessage = JsonSerializer.Serialize(message);
 
         var content = new StringContent(jsonMessage, Encoding.UTF8, "application/json");
-        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token);
-        var response = await client.PostAsync(uri, content);
+        var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, uri) { Content = content, Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
 
         if (response.IsSuccessStatusCode)
         {
@@ -172,9 +170,9 @@ internal class RadarRESTChatter : IChatter
         try
         {
             string uri = GetBotFrameworkActivitiesURI();
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token);
+            var activitiesResponse = await client.SendAsync(new HttpRequestMessage(HttpMethod.Get, uri) { Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
 
-            var activitiesJSON = await client.GetStringAsync(uri);
+            var activitiesJSON = await activitiesResponse.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
             var activites = JsonSerializer.Deserialize<Activities>(activitiesJSON);
 
             // Process and post all the messages that are in response to the message we just sent.
@@ -216,8 +214,7 @@ internal class RadarRESTChatter : IChatter
         try
         {
             StringContent httpContent = new StringContent(string.Empty);
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token);
-            var response = await client.PostAsync(BOT_FRAMEWORK_REFRESH_URI, httpContent);
+            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_REFRESH_URI) { Content = httpContent, Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
 
             if (response.IsSuccessStatusCode)
             {

@@ -15,23 +15,29 @@ internal class StaticChatChatter : IChatter
 
     private void ChatTimerCallback(object arg)
     {
-        if (messagesReceived.Count > 0)
+        lock (messagesReceived)
         {
-            ChatReceived?.Invoke(this, new ChatMessage
+            if (messagesReceived.Count > 0)
             {
-                MessageText = messagesReceived.Dequeue()
-            });
-        }
-        if (messagesReceived.Count <= 0)
-        {
-            timer.Change(Timeout.Infinite, Timeout.Infinite);
+                ChatReceived?.Invoke(this, new ChatMessage
+                {
+                    MessageText = messagesReceived.Dequeue()
+                });
+            }
+            if (messagesReceived.Count <= 0)
+            {
+                timer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
         }
     }
 
     public async Task<bool> SendMessage(string message)
     {
-        messagesReceived.Enqueue(message);
-        timer.Change(0, 1500);
+        lock (messagesReceived)
+        {
+            messagesReceived.Enqueue(message);
+            timer.Change(0, 1500);
+        }
         return await Task.FromResult(true);
     }
 }

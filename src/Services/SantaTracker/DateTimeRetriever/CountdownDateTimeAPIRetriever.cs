@@ -16,8 +16,8 @@ internal class CountdownDateTimeAPIRetriever : IDateTimeRetriever
 
     public async Task<DateTime> GetDateTimeAsync()
     {
-        HttpClient client = new HttpClient();
-        var response = await client.GetAsync(APISourcePath);
+        using HttpClient client = new HttpClient();
+        using var response = await client.GetAsync(APISourcePath);
 
         if (response.IsSuccessStatusCode)
         {
