@@ -34,7 +34,7 @@ public class ChatTests
         context.Services.AddSingleton<IChatAvailabilityChecker>(new AlwaysAvailableChatAvailabilityChecker());
         var home = context.Render<Home>();
 
-        home.FindAll(".mud-paper").Single(p => p.TextContent.Contains("Chat with Radar")).Click();
+        await home.InvokeAsync(() => home.FindAll(".mud-paper").Single(p => p.TextContent.Contains("Chat with Radar")).Click());
         var chat = Assert.IsType<ChatView>(Assert.Single(Device.Navigation.ModalStack));
 
         Ask(chat, "Where is Santa?");

@@ -23,8 +23,9 @@ public class ContentTests
         return (context.Render<Routes>(), navigation);
     }
 
-    private static void ClickTile(IRenderedComponent<Routes> routes, string imageSrc)
-        => routes.Find($"img[src='{imageSrc}']").Closest(".mud-paper").Click();
+    /// <summary>Runs on the renderer's dispatcher, after any navigation queued there, so no tick of the countdown comes between.</summary>
+    private static Task ClickTile(IRenderedComponent<Routes> routes, string imageSrc)
+        => routes.InvokeAsync(() => routes.Find($"img[src='{imageSrc}']").Closest(".mud-paper").Click());
 
     [Fact]
     public async Task HQ_tiles_open_mission_tracking_with_sleigh_data_team_from_data_and_why_we_track()
@@ -33,17 +34,17 @@ public class ContentTests
         var (routes, navigation) = At(context, "/noradhq/noradhq");
         Assert.Contains("OBDEVAN's Mission", routes.Markup);
 
-        ClickTile(routes, "assets/images/hq/obdevanMission.png");
+        await ClickTile(routes, "assets/images/hq/obdevanMission.png");
         routes.FindComponent<OBDEVANMission>();
         navigation.NavigateTo("/noradhq/noradhq");
-        ClickTile(routes, "assets/images/hq/satellite.png");
+        await ClickTile(routes, "assets/images/hq/satellite.png");
         routes.FindComponent<HowOBDEVANTracksSanta>().FindComponent<SleighTechnicalData>();
         navigation.NavigateTo("/noradhq/noradhq");
-        ClickTile(routes, "assets/images/hq/ourTeam.png");
+        await ClickTile(routes, "assets/images/hq/ourTeam.png");
         var team = JsonSerializer.Deserialize<List<Team>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "wwwroot/assets/data/ourteam.json")));
         routes.WaitForAssertion(() => Assert.Equal(team.Select(t => t.ImagePath), routes.FindComponent<OurTeam>().FindAll("img[src^='assets/images/ourteam/']").Select(i => i.GetAttribute("src"))));
         navigation.NavigateTo("/noradhq/noradhq");
-        ClickTile(routes, "assets/images/hq/radar.png");
+        await ClickTile(routes, "assets/images/hq/radar.png");
         Assert.Contains("Why OBDEVAN Tracks Santa", routes.FindComponent<WhyOBDEVANTracksSanta>().Markup);
     }
 
@@ -53,7 +54,7 @@ public class ContentTests
         await using var context = Device.Context();
         var (routes, _) = At(context, "/");
 
-        ClickTile(routes, "assets/images/menu/satellite.png");
+        await ClickTile(routes, "assets/images/menu/satellite.png");
 
         Assert.Contains("OBDEVAN has been tracking Santa since 1955", routes.FindComponent<WhoIsOBDEVAN>().Markup);
     }
@@ -64,20 +65,20 @@ public class ContentTests
         await using var context = Device.Context();
         var (routes, navigation) = At(context, "/library");
 
-        ClickTile(routes, "assets/images/library/book_aboutsanta.png");
+        await ClickTile(routes, "assets/images/library/book_aboutsanta.png");
         Assert.Equal(new[] { "https://media.example/letter/mp3/Virginia_en.mp3", "https://media.example/letter/mp3/Editor_en.mp3" },
             routes.FindComponent<AboutSanta>().FindAll("audio").Select(a => a.GetAttribute("src")));
-        routes.Find("button.navigation-back").Click();
+        await routes.InvokeAsync(() => routes.Find("button.navigation-back").Click());
         context.JSInterop.VerifyInvoke("history.back");
 
         navigation.NavigateTo("/library");
-        ClickTile(routes, "assets/images/library/book_santassleigh.png");
+        await ClickTile(routes, "assets/images/library/book_santassleigh.png");
         Assert.Contains("Sleigh Dimensions", routes.FindComponent<SantasSleigh>().Markup);
         navigation.NavigateTo("/library");
-        ClickTile(routes, "assets/images/library/book_worldtraditions.png");
+        await ClickTile(routes, "assets/images/library/book_worldtraditions.png");
         Assert.Equal(19, routes.FindComponent<HolidayTraditions>().FindComponents<HolidayTraditionTile>().Count);
         navigation.NavigateTo("/library");
-        ClickTile(routes, "assets/images/library/book_holidayactivities.png");
+        await ClickTile(routes, "assets/images/library/book_holidayactivities.png");
         Assert.Equal(8, routes.FindComponent<HolidayActivities>().FindComponents<HolidayActivityTile>().Count);
     }
 
@@ -99,7 +100,7 @@ public class ContentTests
         routes.WaitForAssertion(() => Assert.Equal("https://spaceplace.nasa.gov/", navigation.Uri));
 
         navigation.NavigateTo("/library/aboutsanta");
-        routes.FindAll("a").Single(b => b.TextContent.Contains("World population clock")).Click();
+        await routes.InvokeAsync(() => routes.FindAll("a").Single(b => b.TextContent.Contains("World population clock")).Click());
         provider.WaitForAssertion(() => provider.FindAll("button").Single(b => b.TextContent.Contains("OK")).Click());
         routes.WaitForAssertion(() => Assert.Equal("https://www.census.gov/popclock/", navigation.Uri));
 
@@ -118,7 +119,7 @@ public class ContentTests
         var second = routes.FindComponents<PlaylistItemView>()[1];
         Assert.Contains("Cold Roses", second.Markup);
 
-        second.Find("button").Click();
+        await second.InvokeAsync(() => second.Find("button").Click());
 
         Assert.Empty(second.FindAll("button"));
         Assert.Contains("https://archive.org/download/ra2007-07-21/ra2007-07-21d1t05_64kb.mp3",

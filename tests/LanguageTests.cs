@@ -66,7 +66,7 @@ public class LanguageTests
         var routes = context.Render<Routes>();
         Assert.False(routes.FindComponent<MudDrawer>().Instance.Open);
 
-        routes.Find(".mud-icon-button").Click();
+        await routes.InvokeAsync(() => routes.Find(".mud-icon-button").Click());
 
         var drawer = routes.FindComponent<MudDrawer>();
         Assert.True(drawer.Instance.Open);
@@ -74,7 +74,7 @@ public class LanguageTests
         Assert.Equal(new[] { "/", "/noradhq/noradhq", "/library", "/music", "/arcade", "/noradhq/whoisnorad" }, links);
         foreach (var link in links)
         {
-            navigation.NavigateTo(link);
+            await routes.InvokeAsync(() => navigation.NavigateTo(link));
             Assert.DoesNotContain("Sorry, there's nothing at this address", routes.Markup);
             Assert.NotNull(routes.FindComponent<RouteView>().Instance.RouteData.PageType);
         }
@@ -90,7 +90,7 @@ public class LanguageTests
             navigation.NavigateTo("/library");
             var routes = context.Render<Routes>();
 
-            routes.FindComponent<NavMenu>().FindAll(".mud-nav-link").Single(l => l.TextContent.Contains("Français")).Click();
+            await routes.InvokeAsync(() => routes.FindComponent<NavMenu>().FindAll(".mud-nav-link").Single(l => l.TextContent.Contains("Français")).Click());
 
             Assert.True(navigation.History.First().Options.ForceLoad);
             await using var french = Device.Context();
@@ -99,10 +99,10 @@ public class LanguageTests
             Assert.Contains("À propos du père Noël", reloaded.Markup);
             Assert.Contains("Secondes", french.Render<OBDEVAN.Santa.Mobile.Components.CountdownTimers.CountdownTimer>().Markup);
             Assert.NotEqual(ChatAvailability.Available, await new RadarAvailabilityChecker().GetChatAvailability());
-            french.Services.GetRequiredService<NavigationManager>().NavigateTo("/library/aboutsanta");
+            await reloaded.InvokeAsync(() => french.Services.GetRequiredService<NavigationManager>().NavigateTo("/library/aboutsanta"));
             Assert.EndsWith("Virginia_fr.mp3", reloaded.Find("audio").GetAttribute("src"));
 
-            reloaded.FindComponent<NavMenu>().FindAll(".mud-nav-link").Single(l => l.TextContent.Contains("English")).Click();
+            await reloaded.InvokeAsync(() => reloaded.FindComponent<NavMenu>().FindAll(".mud-nav-link").Single(l => l.TextContent.Contains("English")).Click());
             Assert.Equal("en", AppLanguage.TwoLetterISOLanguageName);
             Assert.Equal("en", CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
         }

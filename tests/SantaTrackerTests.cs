@@ -89,7 +89,7 @@ public class SantaTrackerTests
         await using var context = Device.Context();
         context.Services.AddSingleton(tracker);
         var timer = context.Render<CountdownTimer>();
-        timer.Find("button").Click();
+        await timer.InvokeAsync(() => timer.Find("button").Click());
 
         var view = Assert.IsType<SantaTrackerView>(Assert.Single(Device.Navigation.ModalStack));
         var web = ((Grid)view.FindByName<Image>("imgBack").Parent).Children.OfType<WebView>().Single();
