@@ -17,13 +17,13 @@ public class ArcadeTile : ComponentBase
         // The image below sets pointer-events:none, so taps on the picture reach this paper
         // handler.
         __builder.AddComponentParameter(1, "onclick", (System.Action)(() => TileClick()));
-        __builder.AddComponentParameter(2, "Elevation", (int)2);
+        __builder.AddComponentParameter(2, "Elevation", 2);
         __builder.AddComponentParameter(3, "Style", "background-color:transparent;");
         __builder.AddAttribute(4, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
             __builder2.OpenComponent<global::MudBlazor.MudImage>(5);
-            __builder2.AddComponentParameter(6, "Src", (string)TileImageSrc);
+            __builder2.AddComponentParameter(6, "Src", TileImageSrc);
             __builder2.AddComponentParameter(7, "Style", "pointer-events:none;width:100%;");
-            __builder2.AddComponentParameter(8, "Alt", (string)GameName);
+            __builder2.AddComponentParameter(8, "Alt", GameName);
             __builder2.AddComponentParameter(9, "ObjectFit", global::MudBlazor.ObjectFit.Contain);
             __builder2.CloseComponent();
         }));

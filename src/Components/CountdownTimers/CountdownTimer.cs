@@ -44,7 +44,7 @@ namespace OBDEVAN.Santa.Mobile.Components.CountdownTimers
 
                 __builder2.OpenComponent<MudStack>(10);
                 __builder2.AddComponentParameter(11, "Row", true);
-                __builder2.AddComponentParameter(12, "Justify", (Justify?)Justify.Center);
+                __builder2.AddComponentParameter(12, "Justify", Justify.Center);
                 __builder2.AddAttribute(13, "ChildContent", (RenderFragment)(__builder3 =>
                 {
                     Unit(__builder3, (int)remaining.TotalDays, labels.countdown.days);

@@ -17,25 +17,25 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent(0, typeof(MudPaper));
-            __builder.AddComponentParameter(1, "Elevation", (object)10);
+            __builder.AddComponentParameter(1, "Elevation", 10);
             __builder.AddComponentParameter(2, "onclick", new Action(() => {TileClick();}));
-            __builder.AddComponentParameter(3, "Style", (object)"background-color:transparent;margin:15px;height:98%;");
+            __builder.AddComponentParameter(3, "Style", "background-color:transparent;margin:15px;height:98%;");
 
             __builder.AddAttribute(4,"ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddMarkupContent(5, "<br>\r\n    ");
                 __builder2.OpenComponent(6, typeof(MudImage));
-                __builder2.AddComponentParameter(7, "Src", (object)TileImageSrc);
-                __builder2.AddComponentParameter(8, "ObjectFit", (object)ObjectFit.Contain);
-                __builder2.AddComponentParameter(9, "Height", (object)125);
-                __builder2.AddComponentParameter(10, "Style", (object)"pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-top:5px;");
+                __builder2.AddComponentParameter(7, "Src", TileImageSrc);
+                __builder2.AddComponentParameter(8, "ObjectFit", ObjectFit.Contain);
+                __builder2.AddComponentParameter(9, "Height", 125);
+                __builder2.AddComponentParameter(10, "Style", "pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-top:5px;");
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(11, "\r\n    ");
                 __builder2.OpenComponent(12, typeof(MudText));
-                __builder2.AddComponentParameter(13, "Align", (object)Align.Center);
-                __builder2.AddComponentParameter(14, "Typo", (object)Typo.h4);
-                __builder2.AddComponentParameter(15, "Style", (object)"pointer-events:none;");
-                __builder2.AddComponentParameter(16, "Color", (object)Color.Dark);
+                __builder2.AddComponentParameter(13, "Align", Align.Center);
+                __builder2.AddComponentParameter(14, "Typo", Typo.h4);
+                __builder2.AddComponentParameter(15, "Style", "pointer-events:none;");
+                __builder2.AddComponentParameter(16, "Color", Color.Dark);
                 __builder2.AddAttribute(17, "ChildContent", (RenderFragment)(__builder3 =>
                 {
                     __builder3.AddContent(18, TileTitle);
@@ -43,9 +43,9 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(19, "\r\n    ");
                 __builder2.OpenComponent(20, typeof(MudText));
-                __builder2.AddComponentParameter(21, "Align", (object)Align.Center);
-                __builder2.AddComponentParameter(22, "Style", (object)"pointer-events:none;");
-                __builder2.AddComponentParameter(23, "Color", (object)Color.Dark);
+                __builder2.AddComponentParameter(21, "Align", Align.Center);
+                __builder2.AddComponentParameter(22, "Style", "pointer-events:none;");
+                __builder2.AddComponentParameter(23, "Color", Color.Dark);
                 __builder2.AddAttribute(24, "ChildContent", (RenderFragment)(__builder3 =>
                 {
                     __builder3.AddContent(25, TileSubtitle);
@@ -53,10 +53,10 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(26, "\r\n    <br>\r\n    ");
                 __builder2.OpenComponent(27, typeof(MudImage));
-                __builder2.AddComponentParameter(28, "Src", (object)"assets/images/library/pagecontent-divider.png");
-                __builder2.AddComponentParameter(29, "ObjectFit", (object)ObjectFit.Contain);
-                __builder2.AddComponentParameter(30, "Width", (object)250);
-                __builder2.AddComponentParameter(31, "Style", (object)"pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-bottom:5px;");
+                __builder2.AddComponentParameter(28, "Src", "assets/images/library/pagecontent-divider.png");
+                __builder2.AddComponentParameter(29, "ObjectFit", ObjectFit.Contain);
+                __builder2.AddComponentParameter(30, "Width", 250);
+                __builder2.AddComponentParameter(31, "Style", "pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-bottom:5px;");
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(32, "\r\n    <br>");
             }));

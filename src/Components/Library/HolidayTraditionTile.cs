@@ -15,16 +15,16 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent(0, typeof(MudPaper));
-            __builder.AddComponentParameter(1, "Elevation", (object)0);
-            __builder.AddComponentParameter(2, "Style", (object)"background-color:transparent;margin:15px;height:98%;");
+            __builder.AddComponentParameter(1, "Elevation", 0);
+            __builder.AddComponentParameter(2, "Style", "background-color:transparent;margin:15px;height:98%;");
             __builder.AddAttribute(3, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddMarkupContent(4, "<br>\r\n    ");
                 __builder2.OpenComponent(5, typeof(MudText));
-                __builder2.AddComponentParameter(6, "Align", (object)Align.Center);
-                __builder2.AddComponentParameter(7, "Typo", (object)Typo.h4);
-                __builder2.AddComponentParameter(8, "Style", (object)"pointer-events:none;");
-                __builder2.AddComponentParameter(9, "Color", (object)Color.Info);
+                __builder2.AddComponentParameter(6, "Align", Align.Center);
+                __builder2.AddComponentParameter(7, "Typo", Typo.h4);
+                __builder2.AddComponentParameter(8, "Style", "pointer-events:none;");
+                __builder2.AddComponentParameter(9, "Color", Color.Info);
                 __builder2.AddAttribute(10, "ChildContent", (RenderFragment)(__builder3 =>
                 {
                     __builder3.AddContent(11, TileTitle);
@@ -32,16 +32,16 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(12, "\r\n    ");
                 __builder2.OpenComponent(13, typeof(MudImage));
-                __builder2.AddComponentParameter(14, "Src", (object)TileImageSrc);
-                __builder2.AddComponentParameter(15, "ObjectFit", (object)ObjectFit.Contain);
-                __builder2.AddComponentParameter(16, "Height", (object)50);
-                __builder2.AddComponentParameter(17, "Style", (object)"pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-top:5px;");
+                __builder2.AddComponentParameter(14, "Src", TileImageSrc);
+                __builder2.AddComponentParameter(15, "ObjectFit", ObjectFit.Contain);
+                __builder2.AddComponentParameter(16, "Height", 50);
+                __builder2.AddComponentParameter(17, "Style", "pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-top:5px;");
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(18, "\r\n    <br>\r\n    ");
                 __builder2.OpenComponent(19, typeof(MudText));
-                __builder2.AddComponentParameter(20, "Align", (object)Align.Center);
-                __builder2.AddComponentParameter(21, "Style", (object)"pointer-events:none;");
-                __builder2.AddComponentParameter(22, "Color", (object)Color.Dark);
+                __builder2.AddComponentParameter(20, "Align", Align.Center);
+                __builder2.AddComponentParameter(21, "Style", "pointer-events:none;");
+                __builder2.AddComponentParameter(22, "Color", Color.Dark);
                 __builder2.AddAttribute(23, "ChildContent", (RenderFragment)(__builder3 =>
                 {
                     __builder3.AddContent(24, TileText);
@@ -49,10 +49,10 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(25, "\r\n    <br>\r\n    ");
                 __builder2.OpenComponent(26, typeof(MudImage));
-                __builder2.AddComponentParameter(27, "Src", (object)"assets/images/library/pagecontent-divider.png");
-                __builder2.AddComponentParameter(28, "ObjectFit", (object)ObjectFit.Contain);
-                __builder2.AddComponentParameter(29, "Width", (object)250);
-                __builder2.AddComponentParameter(30, "Style", (object)"pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-bottom:5px;");
+                __builder2.AddComponentParameter(27, "Src", "assets/images/library/pagecontent-divider.png");
+                __builder2.AddComponentParameter(28, "ObjectFit", ObjectFit.Contain);
+                __builder2.AddComponentParameter(29, "Width", 250);
+                __builder2.AddComponentParameter(30, "Style", "pointer-events:none;display:block;margin-left:auto;margin-right:auto;margin-bottom:5px;");
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(31, "\r\n    <br>");
             }));

@@ -15,8 +15,8 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent(0, typeof(MudText));
-            __builder.AddComponentParameter(1, "Typo", (object)Typo.h5);
-            __builder.AddComponentParameter(2, "Color", (object)Color.Dark);
+            __builder.AddComponentParameter(1, "Typo", Typo.h5);
+            __builder.AddComponentParameter(2, "Color", Color.Dark);
             __builder.AddAttribute(3, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddContent(4, Title);
@@ -24,7 +24,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Library
             __builder.CloseComponent();
             __builder.AddMarkupContent(5, "\r\n");
             __builder.OpenComponent(6, typeof(MudText));
-            __builder.AddComponentParameter(7, "Color", (object)Color.Dark);
+            __builder.AddComponentParameter(7, "Color", Color.Dark);
             __builder.AddAttribute(8, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddContent(9, FactText);

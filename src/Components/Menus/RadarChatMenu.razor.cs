@@ -22,12 +22,12 @@ namespace OBDEVAN.Santa.Mobile.Components.Menus
             __builder.AddAttribute(6, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<global::MudBlazor.MudStack>(7);
                 __builder2.AddComponentParameter(8, "Row", true);
-                __builder2.AddComponentParameter(9, "Justify", (Justify?)Justify.FlexStart);
-                __builder2.AddComponentParameter(10, "AlignItems", (AlignItems?)AlignItems.Center);
+                __builder2.AddComponentParameter(9, "Justify", Justify.FlexStart);
+                __builder2.AddComponentParameter(10, "AlignItems", AlignItems.Center);
                 __builder2.AddAttribute(11, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<global::MudBlazor.MudImage>(12);
                     __builder3.AddComponentParameter(13, "Src", "assets/images/chat/radar_animated-legacy.gif");
-                    __builder3.AddComponentParameter(14, "Height", (int?)50);
+                    __builder3.AddComponentParameter(14, "Height", 50);
                     __builder3.AddComponentParameter(15, "ObjectFit", ObjectFit.ScaleDown);
                     __builder3.AddComponentParameter(16, "Style", "pointer-events:none;");
                     __builder3.CloseComponent();

@@ -26,13 +26,13 @@ public class WhoIsOBDEVANMenu : ComponentBase
         {
             __builder2.OpenComponent<MudStack>(7);
             __builder2.AddComponentParameter(8, "Row", true);
-            __builder2.AddComponentParameter(9, "Justify", (Justify?)Justify.FlexStart);
-            __builder2.AddComponentParameter(10, "AlignItems", (AlignItems?)AlignItems.Center);
+            __builder2.AddComponentParameter(9, "Justify", Justify.FlexStart);
+            __builder2.AddComponentParameter(10, "AlignItems", AlignItems.Center);
             __builder2.AddAttribute(11, "ChildContent", (RenderFragment)(__builder3 =>
             {
                 __builder3.OpenComponent<MudImage>(12);
                 __builder3.AddComponentParameter(13, "Src", "assets/images/menu/satellite.png");
-                __builder3.AddComponentParameter(14, "Height", (int?)50);
+                __builder3.AddComponentParameter(14, "Height", 50);
                 __builder3.AddComponentParameter(15, "ObjectFit", ObjectFit.ScaleDown);
                 __builder3.AddComponentParameter(16, "Style", "pointer-events:none;");
                 __builder3.CloseComponent();

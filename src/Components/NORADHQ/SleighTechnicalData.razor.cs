@@ -12,14 +12,14 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<global::MudBlazor.MudPaper>(0);
-            __builder.AddComponentParameter(1, "Elevation", (int)(0));
+            __builder.AddComponentParameter(1, "Elevation", 0);
             __builder.AddComponentParameter(2, "Style", "background-color:transparent;width:100%;padding:20px;");
             __builder.AddAttribute(3, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<global::MudBlazor.MudPaper>(4);
                 __builder2.AddComponentParameter(5, "Style", "padding:10px;width:100%;background-image:radial-gradient(circle at center, #004d99, #004080);");
                 __builder2.AddAttribute(6, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<global::MudBlazor.MudPaper>(7);
-                    __builder3.AddComponentParameter(8, "Elevation", (int)(0));
+                    __builder3.AddComponentParameter(8, "Elevation", 0);
                     __builder3.AddComponentParameter(9, "Style", "border-color:white;border:solid;border-bottom:none;border-radius:0;background-color:transparent;width:100%;");
                     __builder3.AddAttribute(10, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
                         __builder4.OpenComponent<global::MudBlazor.MudText>(11);
@@ -35,14 +35,14 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(16, "\r\n        ");
                     __builder3.OpenComponent<global::MudBlazor.MudPaper>(17);
-                    __builder3.AddComponentParameter(18, "Elevation", (int)(0));
+                    __builder3.AddComponentParameter(18, "Elevation", 0);
                     __builder3.AddComponentParameter(19, "Style", "border-color:white;border:solid;border-radius:0;background-color:transparent;width:100%;");
                     __builder3.AddAttribute(20, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
                         __builder4.OpenComponent<global::MudBlazor.MudGrid>(21);
                         __builder4.AddAttribute(22, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder5) => {
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(23);
-                            __builder5.AddComponentParameter(24, "xs", (int)(12));
-                            __builder5.AddComponentParameter(25, "md", (int)(6));
+                            __builder5.AddComponentParameter(24, "xs", 12);
+                            __builder5.AddComponentParameter(25, "md", 6);
                             __builder5.AddAttribute(26, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(27);
                                 __builder6.AddComponentParameter(28, "Align", global::MudBlazor.Align.Start);
@@ -69,8 +69,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(40, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(41);
-                            __builder5.AddComponentParameter(42, "xs", (int)(12));
-                            __builder5.AddComponentParameter(43, "md", (int)(6));
+                            __builder5.AddComponentParameter(42, "xs", 12);
+                            __builder5.AddComponentParameter(43, "md", 6);
                             __builder5.AddAttribute(44, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(45);
                                 __builder6.AddComponentParameter(46, "Align", global::MudBlazor.Align.Start);
@@ -95,8 +95,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(57, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(58);
-                            __builder5.AddComponentParameter(59, "xs", (int)(12));
-                            __builder5.AddComponentParameter(60, "md", (int)(6));
+                            __builder5.AddComponentParameter(59, "xs", 12);
+                            __builder5.AddComponentParameter(60, "md", 6);
                             __builder5.AddAttribute(61, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(62);
                                 __builder6.AddComponentParameter(63, "Align", global::MudBlazor.Align.Start);
@@ -121,8 +121,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(74, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(75);
-                            __builder5.AddComponentParameter(76, "xs", (int)(12));
-                            __builder5.AddComponentParameter(77, "md", (int)(6));
+                            __builder5.AddComponentParameter(76, "xs", 12);
+                            __builder5.AddComponentParameter(77, "md", 6);
                             __builder5.AddAttribute(78, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(79);
                                 __builder6.AddComponentParameter(80, "Align", global::MudBlazor.Align.Start);
@@ -147,8 +147,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(91, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(92);
-                            __builder5.AddComponentParameter(93, "xs", (int)(12));
-                            __builder5.AddComponentParameter(94, "md", (int)(6));
+                            __builder5.AddComponentParameter(93, "xs", 12);
+                            __builder5.AddComponentParameter(94, "md", 6);
                             __builder5.AddAttribute(95, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(96);
                                 __builder6.AddComponentParameter(97, "Align", global::MudBlazor.Align.Start);
@@ -173,8 +173,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(108, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(109);
-                            __builder5.AddComponentParameter(110, "xs", (int)(12));
-                            __builder5.AddComponentParameter(111, "md", (int)(6));
+                            __builder5.AddComponentParameter(110, "xs", 12);
+                            __builder5.AddComponentParameter(111, "md", 6);
                             __builder5.AddAttribute(112, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(113);
                                 __builder6.AddComponentParameter(114, "Align", global::MudBlazor.Align.Start);
@@ -199,7 +199,7 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(125, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(126);
-                            __builder5.AddComponentParameter(127, "xs", (int)(12));
+                            __builder5.AddComponentParameter(127, "xs", 12);
                             __builder5.AddAttribute(128, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(129);
                                 __builder6.AddComponentParameter(130, "Align", global::MudBlazor.Align.Start);
@@ -217,8 +217,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(136, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(137);
-                            __builder5.AddComponentParameter(138, "xs", (int)(12));
-                            __builder5.AddComponentParameter(139, "md", (int)(6));
+                            __builder5.AddComponentParameter(138, "xs", 12);
+                            __builder5.AddComponentParameter(139, "md", 6);
                             __builder5.AddAttribute(140, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(141);
                                 __builder6.AddComponentParameter(142, "Align", global::MudBlazor.Align.Start);
@@ -243,8 +243,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(153, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(154);
-                            __builder5.AddComponentParameter(155, "xs", (int)(12));
-                            __builder5.AddComponentParameter(156, "md", (int)(6));
+                            __builder5.AddComponentParameter(155, "xs", 12);
+                            __builder5.AddComponentParameter(156, "md", 6);
                             __builder5.AddAttribute(157, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(158);
                                 __builder6.AddComponentParameter(159, "Align", global::MudBlazor.Align.Start);
@@ -269,8 +269,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(170, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(171);
-                            __builder5.AddComponentParameter(172, "xs", (int)(12));
-                            __builder5.AddComponentParameter(173, "md", (int)(6));
+                            __builder5.AddComponentParameter(172, "xs", 12);
+                            __builder5.AddComponentParameter(173, "md", 6);
                             __builder5.AddAttribute(174, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(175);
                                 __builder6.AddComponentParameter(176, "Align", global::MudBlazor.Align.Start);
@@ -295,8 +295,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(187, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(188);
-                            __builder5.AddComponentParameter(189, "xs", (int)(12));
-                            __builder5.AddComponentParameter(190, "md", (int)(6));
+                            __builder5.AddComponentParameter(189, "xs", 12);
+                            __builder5.AddComponentParameter(190, "md", 6);
                             __builder5.AddAttribute(191, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(192);
                                 __builder6.AddComponentParameter(193, "Align", global::MudBlazor.Align.Start);
@@ -321,8 +321,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(204, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(205);
-                            __builder5.AddComponentParameter(206, "xs", (int)(12));
-                            __builder5.AddComponentParameter(207, "md", (int)(6));
+                            __builder5.AddComponentParameter(206, "xs", 12);
+                            __builder5.AddComponentParameter(207, "md", 6);
                             __builder5.AddAttribute(208, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(209);
                                 __builder6.AddComponentParameter(210, "Align", global::MudBlazor.Align.Start);
@@ -347,8 +347,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(221, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(222);
-                            __builder5.AddComponentParameter(223, "xs", (int)(12));
-                            __builder5.AddComponentParameter(224, "md", (int)(6));
+                            __builder5.AddComponentParameter(223, "xs", 12);
+                            __builder5.AddComponentParameter(224, "md", 6);
                             __builder5.AddAttribute(225, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(226);
                                 __builder6.AddComponentParameter(227, "Align", global::MudBlazor.Align.Start);
@@ -373,8 +373,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(238, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(239);
-                            __builder5.AddComponentParameter(240, "xs", (int)(12));
-                            __builder5.AddComponentParameter(241, "md", (int)(6));
+                            __builder5.AddComponentParameter(240, "xs", 12);
+                            __builder5.AddComponentParameter(241, "md", 6);
                             __builder5.AddAttribute(242, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(243);
                                 __builder6.AddComponentParameter(244, "Align", global::MudBlazor.Align.Start);
@@ -399,8 +399,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(255, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(256);
-                            __builder5.AddComponentParameter(257, "xs", (int)(12));
-                            __builder5.AddComponentParameter(258, "md", (int)(6));
+                            __builder5.AddComponentParameter(257, "xs", 12);
+                            __builder5.AddComponentParameter(258, "md", 6);
                             __builder5.AddAttribute(259, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(260);
                                 __builder6.AddComponentParameter(261, "Align", global::MudBlazor.Align.Start);
@@ -425,8 +425,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(272, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(273);
-                            __builder5.AddComponentParameter(274, "xs", (int)(12));
-                            __builder5.AddComponentParameter(275, "md", (int)(6));
+                            __builder5.AddComponentParameter(274, "xs", 12);
+                            __builder5.AddComponentParameter(275, "md", 6);
                             __builder5.AddAttribute(276, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(277);
                                 __builder6.AddComponentParameter(278, "Align", global::MudBlazor.Align.Start);
@@ -451,8 +451,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(289, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(290);
-                            __builder5.AddComponentParameter(291, "xs", (int)(12));
-                            __builder5.AddComponentParameter(292, "md", (int)(6));
+                            __builder5.AddComponentParameter(291, "xs", 12);
+                            __builder5.AddComponentParameter(292, "md", 6);
                             __builder5.AddAttribute(293, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(294);
                                 __builder6.AddComponentParameter(295, "Align", global::MudBlazor.Align.Start);
@@ -477,8 +477,8 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                             __builder5.CloseComponent();
                             __builder5.AddMarkupContent(306, "\r\n                ");
                             __builder5.OpenComponent<global::MudBlazor.MudItem>(307);
-                            __builder5.AddComponentParameter(308, "xs", (int)(12));
-                            __builder5.AddComponentParameter(309, "md", (int)(6));
+                            __builder5.AddComponentParameter(308, "xs", 12);
+                            __builder5.AddComponentParameter(309, "md", 6);
                             __builder5.AddAttribute(310, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder6) => {
                                 __builder6.OpenComponent<global::MudBlazor.MudText>(311);
                                 __builder6.AddComponentParameter(312, "Align", global::MudBlazor.Align.Start);
@@ -509,7 +509,7 @@ namespace OBDEVAN.Santa.Mobile.Components.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(323, "\r\n        ");
                     __builder3.OpenComponent<global::MudBlazor.MudPaper>(324);
-                    __builder3.AddComponentParameter(325, "Elevation", (int)(0));
+                    __builder3.AddComponentParameter(325, "Elevation", 0);
                     __builder3.AddComponentParameter(326, "Style", "border-color:white;border:solid;border-top:none;border-radius:0;background-color:transparent;width:100%;");
                     __builder3.AddAttribute(327, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
                         __builder4.AddMarkupContent(328, "<br>");

@@ -20,8 +20,8 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                 __builder2.OpenElement(3, "div");
                 __builder2.AddAttribute(4, "style", "width:100%;display:block;justify-content:center;align-items:center;padding:15px;max-width:1500px;margin-left:auto;margin-right:auto;");
                 __builder2.OpenComponent<MudText>(5);
-                __builder2.AddComponentParameter(6, "Align", (object)Align.Center);
-                __builder2.AddComponentParameter(7, "Typo", (object)Typo.h4);
+                __builder2.AddComponentParameter(6, "Align", Align.Center);
+                __builder2.AddComponentParameter(7, "Typo", Typo.h4);
                 __builder2.AddAttribute(8, "ChildContent", (RenderFragment)((__builder3) =>
                 {
                     __builder3.AddContent(9, languageService.TextTranslations._2515285977824492255);
@@ -29,25 +29,25 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(10, "\r\n        <br>\r\n\r\n        ");
                 __builder2.OpenComponent<MudGrid>(11);
-                __builder2.AddComponentParameter(12, "Spacing", (object)1);
-                __builder2.AddComponentParameter(13, "Class", (object)"ps-2 justify-content-center");
+                __builder2.AddComponentParameter(12, "Spacing", 1);
+                __builder2.AddComponentParameter(13, "Class", "ps-2 justify-content-center");
                 __builder2.AddAttribute(14, "ChildContent", (RenderFragment)((__builder3) =>
                 {
                     __builder3.OpenComponent<MudItem>(15);
-                    __builder3.AddComponentParameter(16, "xs", (object)12);
-                    __builder3.AddComponentParameter(17, "md", (object)6);
+                    __builder3.AddComponentParameter(16, "xs", 12);
+                    __builder3.AddComponentParameter(17, "md", 6);
                     __builder3.AddAttribute(18, "ChildContent", (RenderFragment)((__builder4) =>
                     {
                         __builder4.OpenComponent<MudPaper>(19);
-                        __builder4.AddComponentParameter(20, "Elevation", (object)0);
-                        __builder4.AddComponentParameter(21, "Style", (object)"background-color:transparent;justify-content:center;align-content:center;");
+                        __builder4.AddComponentParameter(20, "Elevation", 0);
+                        __builder4.AddComponentParameter(21, "Style", "background-color:transparent;justify-content:center;align-content:center;");
                         __builder4.AddAttribute(22, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.OpenComponent<MudImage>(23);
-                            __builder5.AddComponentParameter(24, "ObjectFit", (object)ObjectFit.ScaleDown);
-                            __builder5.AddComponentParameter(25, "ObjectPosition", (object)ObjectPosition.Center);
-                            __builder5.AddComponentParameter(26, "Src", (object)"assets/images/hq/mission/mission1.jpg");
-                            __builder5.AddComponentParameter(27, "Style", (object)"width:100%;max-height:200px;");
+                            __builder5.AddComponentParameter(24, "ObjectFit", ObjectFit.ScaleDown);
+                            __builder5.AddComponentParameter(25, "ObjectPosition", ObjectPosition.Center);
+                            __builder5.AddComponentParameter(26, "Src", "assets/images/hq/mission/mission1.jpg");
+                            __builder5.AddComponentParameter(27, "Style", "width:100%;max-height:200px;");
                             __builder5.CloseComponent();
                         }));
                         __builder4.CloseComponent();
@@ -55,13 +55,13 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(28, "\r\n            ");
                     __builder3.OpenComponent<MudItem>(29);
-                    __builder3.AddComponentParameter(30, "xs", (object)12);
-                    __builder3.AddComponentParameter(31, "md", (object)6);
+                    __builder3.AddComponentParameter(30, "xs", 12);
+                    __builder3.AddComponentParameter(31, "md", 6);
                     __builder3.AddAttribute(32, "ChildContent", (RenderFragment)((__builder4) =>
                     {
                         __builder4.OpenComponent<MudText>(33);
-                        __builder4.AddComponentParameter(34, "Align", (object)Align.Center);
-                        __builder4.AddComponentParameter(35, "Typo", (object)Typo.h6);
+                        __builder4.AddComponentParameter(34, "Align", Align.Center);
+                        __builder4.AddComponentParameter(35, "Typo", Typo.h6);
                         __builder4.AddAttribute(36, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.AddContent(37, languageService.TextTranslations._2004153352421145839);
@@ -78,12 +78,12 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(42, "\r\n\r\n            ");
                     __builder3.OpenComponent<MudHidden>(43);
-                    __builder3.AddComponentParameter(44, "Breakpoint", (object)Breakpoint.SmAndDown);
+                    __builder3.AddComponentParameter(44, "Breakpoint", Breakpoint.SmAndDown);
                     __builder3.AddAttribute(45, "ChildContent", (RenderFragment)((__builder4) =>
                     {
                         __builder4.OpenComponent<MudItem>(46);
-                        __builder4.AddComponentParameter(47, "xs", (object)12);
-                        __builder4.AddComponentParameter(48, "md", (object)6);
+                        __builder4.AddComponentParameter(47, "xs", 12);
+                        __builder4.AddComponentParameter(48, "md", 6);
                         __builder4.AddAttribute(49, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.OpenComponent<MudText>(50);
@@ -96,20 +96,20 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                         __builder4.CloseComponent();
                         __builder4.AddMarkupContent(53, "\r\n                ");
                         __builder4.OpenComponent<MudItem>(54);
-                        __builder4.AddComponentParameter(55, "xs", (object)12);
-                        __builder4.AddComponentParameter(56, "md", (object)6);
+                        __builder4.AddComponentParameter(55, "xs", 12);
+                        __builder4.AddComponentParameter(56, "md", 6);
                         __builder4.AddAttribute(57, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.OpenComponent<MudPaper>(58);
-                            __builder5.AddComponentParameter(59, "Elevation", (object)0);
-                            __builder5.AddComponentParameter(60, "Style", (object)"background-color:transparent;justify-content:center;align-content:center;");
+                            __builder5.AddComponentParameter(59, "Elevation", 0);
+                            __builder5.AddComponentParameter(60, "Style", "background-color:transparent;justify-content:center;align-content:center;");
                             __builder5.AddAttribute(61, "ChildContent", (RenderFragment)((__builder6) =>
                             {
                                 __builder6.OpenComponent<MudImage>(62);
-                                __builder6.AddComponentParameter(63, "ObjectFit", (object)ObjectFit.ScaleDown);
-                                __builder6.AddComponentParameter(64, "ObjectPosition", (object)ObjectPosition.Center);
-                                __builder6.AddComponentParameter(65, "Src", (object)"assets/images/hq/mission/mission2.jpg");
-                                __builder6.AddComponentParameter(66, "Style", (object)"width:100%;max-height:200px;");
+                                __builder6.AddComponentParameter(63, "ObjectFit", ObjectFit.ScaleDown);
+                                __builder6.AddComponentParameter(64, "ObjectPosition", ObjectPosition.Center);
+                                __builder6.AddComponentParameter(65, "Src", "assets/images/hq/mission/mission2.jpg");
+                                __builder6.AddComponentParameter(66, "Style", "width:100%;max-height:200px;");
                                 __builder6.CloseComponent();
                             }));
                             __builder5.CloseComponent();
@@ -119,24 +119,24 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(67, "\r\n            ");
                     __builder3.OpenComponent<MudHidden>(68);
-                    __builder3.AddComponentParameter(69, "Breakpoint", (object)Breakpoint.MdAndUp);
+                    __builder3.AddComponentParameter(69, "Breakpoint", Breakpoint.MdAndUp);
                     __builder3.AddAttribute(70, "ChildContent", (RenderFragment)((__builder4) =>
                     {
                         __builder4.OpenComponent<MudItem>(71);
-                        __builder4.AddComponentParameter(72, "xs", (object)12);
-                        __builder4.AddComponentParameter(73, "md", (object)6);
+                        __builder4.AddComponentParameter(72, "xs", 12);
+                        __builder4.AddComponentParameter(73, "md", 6);
                         __builder4.AddAttribute(74, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.OpenComponent<MudPaper>(75);
-                            __builder5.AddComponentParameter(76, "Elevation", (object)0);
-                            __builder5.AddComponentParameter(77, "Style", (object)"background-color:transparent;justify-content:center;align-content:center;");
+                            __builder5.AddComponentParameter(76, "Elevation", 0);
+                            __builder5.AddComponentParameter(77, "Style", "background-color:transparent;justify-content:center;align-content:center;");
                             __builder5.AddAttribute(78, "ChildContent", (RenderFragment)((__builder6) =>
                             {
                                 __builder6.OpenComponent<MudImage>(79);
-                                __builder6.AddComponentParameter(80, "ObjectFit", (object)ObjectFit.ScaleDown);
-                                __builder6.AddComponentParameter(81, "ObjectPosition", (object)ObjectPosition.Center);
-                                __builder6.AddComponentParameter(82, "Src", (object)"assets/images/hq/mission/mission2.jpg");
-                                __builder6.AddComponentParameter(83, "Style", (object)"width:100%;max-height:200px;");
+                                __builder6.AddComponentParameter(80, "ObjectFit", ObjectFit.ScaleDown);
+                                __builder6.AddComponentParameter(81, "ObjectPosition", ObjectPosition.Center);
+                                __builder6.AddComponentParameter(82, "Src", "assets/images/hq/mission/mission2.jpg");
+                                __builder6.AddComponentParameter(83, "Style", "width:100%;max-height:200px;");
                                 __builder6.CloseComponent();
                             }));
                             __builder5.CloseComponent();
@@ -144,8 +144,8 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                         __builder4.CloseComponent();
                         __builder4.AddMarkupContent(84, "\r\n                ");
                         __builder4.OpenComponent<MudItem>(85);
-                        __builder4.AddComponentParameter(86, "xs", (object)12);
-                        __builder4.AddComponentParameter(87, "md", (object)6);
+                        __builder4.AddComponentParameter(86, "xs", 12);
+                        __builder4.AddComponentParameter(87, "md", 6);
                         __builder4.AddAttribute(88, "ChildContent", (RenderFragment)((__builder5) =>
                         {
                             __builder5.OpenComponent<MudText>(89);
@@ -160,7 +160,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages.NORADHQ
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(92, "\r\n\r\n            ");
                     __builder3.OpenComponent<MudItem>(93);
-                    __builder3.AddComponentParameter(94, "xs", (object)12);
+                    __builder3.AddComponentParameter(94, "xs", 12);
                     __builder3.AddAttribute(95, "ChildContent", (RenderFragment)((__builder4) =>
                     {
                         __builder4.AddMarkupContent(96, "<br>\r\n                ");

@@ -30,18 +30,18 @@ public class OurTeam : ComponentBase
             __builder2.OpenElement(3, "div");
             __builder2.AddAttribute(4, "style", "width:98%;padding-top:10px;display:flex;justify-content:center;align-items:center;z-index:5;");
             __builder2.OpenComponent<MudGrid>(5);
-            __builder2.AddComponentParameter(6, "Spacing", (object)1);
-            __builder2.AddComponentParameter(7, "Class", (object)"ps-2");
-            __builder2.AddComponentParameter(8, "Style", (object)"max-width:1200px;z-index:5;");
+            __builder2.AddComponentParameter(6, "Spacing", 1);
+            __builder2.AddComponentParameter(7, "Class", "ps-2");
+            __builder2.AddComponentParameter(8, "Style", "max-width:1200px;z-index:5;");
             __builder2.AddAttribute(9, "ChildContent", (RenderFragment)((__builder3) =>
             {
                 __builder3.OpenComponent<MudItem>(10);
-                __builder3.AddComponentParameter(11, "xs", (object)12);
+                __builder3.AddComponentParameter(11, "xs", 12);
                 __builder3.AddAttribute(12, "ChildContent", (RenderFragment)((__builder4) =>
                 {
                     __builder4.OpenComponent<MudText>(13);
-                    __builder4.AddComponentParameter(14, "Align", (object)Align.Center);
-                    __builder4.AddComponentParameter(15, "Typo", (object)Typo.h4);
+                    __builder4.AddComponentParameter(14, "Align", Align.Center);
+                    __builder4.AddComponentParameter(15, "Typo", Typo.h4);
                     __builder4.AddAttribute(16, "ChildContent", (RenderFragment)((__builder5) =>
                     {
                         __builder5.AddContent(17, languageService.TextTranslations._1842559488621738609);
@@ -49,7 +49,7 @@ public class OurTeam : ComponentBase
                     __builder4.CloseComponent();
                     __builder4.AddMarkupContent(18, "\r\n                <br>\r\n\r\n                ");
                     __builder4.OpenComponent<MudText>(19);
-                    __builder4.AddComponentParameter(20, "Style", (object)"padding:5px;");
+                    __builder4.AddComponentParameter(20, "Style", "padding:5px;");
                     __builder4.AddAttribute(21, "ChildContent", (RenderFragment)((__builder5) =>
                     {
                         __builder5.AddContent(22, languageService.TextTranslations._8297935006131431523);
@@ -72,21 +72,21 @@ public class OurTeam : ComponentBase
                     foreach (var team in OurTeams)
                     {
                         __builder3.OpenComponent<MudItem>(32);
-                        __builder3.AddComponentParameter(33, "xs", (object)4);
-                        __builder3.AddComponentParameter(34, "sm", (object)3);
-                        __builder3.AddComponentParameter(35, "md", (object)2);
+                        __builder3.AddComponentParameter(33, "xs", 4);
+                        __builder3.AddComponentParameter(34, "sm", 3);
+                        __builder3.AddComponentParameter(35, "md", 2);
                         __builder3.AddAttribute(36, "ChildContent", (RenderFragment)((__builder4) =>
                         {
                             __builder4.OpenComponent<MudPaper>(37);
-                            __builder4.AddComponentParameter(38, "Style", (object)"background-color:white;padding:5px;height:98%;align-content:center;justify-content:center;");
+                            __builder4.AddComponentParameter(38, "Style", "background-color:white;padding:5px;height:98%;align-content:center;justify-content:center;");
                             __builder4.AddAttribute(39, "ChildContent", (RenderFragment)((__builder5) =>
                             {
                                 __builder5.OpenComponent<MudImage>(40);
-                                __builder5.AddComponentParameter(41, "Src", (object)(team.ImagePath));
-                                __builder5.AddComponentParameter(42, "ObjectFit", (object)ObjectFit.Contain);
-                                __builder5.AddComponentParameter(43, "Style", (object)"width:100%;height:100%;");
-                                __builder5.AddComponentParameter(44, "Alt", (object)(team.AltText));
-                                __builder5.AddComponentParameter(45, "onclick", (object)new Action(() => TileClick(team.Link)));
+                                __builder5.AddComponentParameter(41, "Src", team.ImagePath);
+                                __builder5.AddComponentParameter(42, "ObjectFit", ObjectFit.Contain);
+                                __builder5.AddComponentParameter(43, "Style", "width:100%;height:100%;");
+                                __builder5.AddComponentParameter(44, "Alt", team.AltText);
+                                __builder5.AddComponentParameter(45, "onclick", new Action(() => TileClick(team.Link)));
                                 __builder5.CloseComponent();
                             }));
                             __builder4.CloseComponent();
@@ -96,7 +96,7 @@ public class OurTeam : ComponentBase
                 }
 
                 __builder3.OpenComponent<MudItem>(46);
-                __builder3.AddComponentParameter(47, "xs", (object)12);
+                __builder3.AddComponentParameter(47, "xs", 12);
                 __builder3.AddAttribute(48, "ChildContent", (RenderFragment)((__builder4) =>
                 {
                     __builder4.OpenComponent<MudText>(49);
