@@ -4,7 +4,7 @@
  * requested until the user asks.
  */
 using Microsoft.AspNetCore.Components;
-using NMA = OBDEVAN.Santa.Mobile.Data.Music;
+using OBDEVAN.Santa.Mobile.Data.Music;
 using OBDEVAN.Santa.Mobile.Services.Language;
 
 namespace OBDEVAN.Santa.Mobile.Components.Music;
@@ -18,7 +18,7 @@ public partial class PlaylistItemView : ComponentBase
     /// While null, the component renders nothing.
     /// </summary>
     [Parameter]
-    public NMA.PlaylistItem PlaylistItem { get; set; }
+    public PlaylistItem PlaylistItem { get; set; }
 
     /// <summary>
     /// Nothing in this component resets the flag, so once set, the player stays in place of the

@@ -19,7 +19,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages
         private const string centeredMenuStyle = "display:flex;width:100%;align-content:center;justify-content:center;padding-top:40px;";
 
         [Inject]
-        private IChatAvailabilityChecker? chatAvaiabilityChecker { get; set; }
+        private IChatAvailabilityChecker? chatAvailabilityChecker { get; set; }
 
         [Inject]
         private LanguageService? languageService { get; set; }
@@ -120,7 +120,7 @@ namespace OBDEVAN.Santa.Mobile.Components.Pages
         /// <returns>true when the checker reports chat as available</returns>
         private bool isChatAvailable()
         {
-            return chatAvaiabilityChecker!.GetChatAvailability().Result == ChatAvailability.Available;
+            return chatAvailabilityChecker!.GetChatAvailability().Result == ChatAvailability.Available;
         }
 
         #endregion

@@ -173,10 +173,10 @@ internal class RadarRESTChatter : IChatter
             var activitiesResponse = await client.SendAsync(new HttpRequestMessage(HttpMethod.Get, uri) { Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
 
             var activitiesJSON = await activitiesResponse.EnsureSuccessStatusCode().Content.ReadAsStringAsync();
-            var activites = JsonSerializer.Deserialize<Activities>(activitiesJSON);
+            var activities = JsonSerializer.Deserialize<Activities>(activitiesJSON);
 
             // Process and post all the messages that are in response to the message we just sent.
-            foreach (var activity in activites.activities)
+            foreach (var activity in activities.activities)
             {
                 // if activity.replyToId == message.id then we have a response to the chat message that was posted.
                 if (activity.replyToId == postedMessage.Id)
