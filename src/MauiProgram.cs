@@ -23,9 +23,7 @@ public static class MauiProgram
 
         builder.Services.AddSingleton(_ =>
         {
-            var countdownDateTimeAPIretriever = new CountdownDateTimeAPIRetriever();
-            var localDateTimeUtcRetriever = new LocalDateTimeUtcRetriever();
-            return new SantaTrackerService(countdownDateTimeAPIretriever, localDateTimeUtcRetriever);
+            return new SantaTrackerService(new CountdownDateTimeAPIRetriever(), new LocalDateTimeUtcRetriever());
         });
 
         builder.Services.AddSingleton<LanguageService>(_ => { return new LanguageService(); });

@@ -57,8 +57,7 @@ internal class RadarRESTChatter : IChatter
 
     private string GetBotFrameworkActivitiesURI()
     {
-        string uri = BOT_FRAMEWORK_CONVERSATION_BASE_URI + activeConversation.Id + "/activities";
-        return uri;
+        return BOT_FRAMEWORK_CONVERSATION_BASE_URI + activeConversation.Id + "/activities";
     }
 
     private async Task<ChatAuthorization> GetChatAuthorization()
@@ -66,9 +65,7 @@ internal class RadarRESTChatter : IChatter
         try
         {
             var authJSON = await client.GetStringAsync(OBDEVAN_CHAT_API_URI);
-            var chatAuthorization = JsonSerializer.Deserialize<ChatAuthorization>(authJSON);
-
-            return chatAuthorization;
+            return JsonSerializer.Deserialize<ChatAuthorization>(authJSON);
         }
         catch
         {
@@ -81,8 +78,7 @@ internal class RadarRESTChatter : IChatter
         var chatAuth = await GetChatAuthorization();
         try
         {
-            StringContent httpContent = new StringContent(string.Empty);
-            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_CONVERSATION_BASE_URI) { Content = httpContent, Headers = { Authorization = new AuthenticationHeaderValue("Bearer", chatAuth.Token) } });
+            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_CONVERSATION_BASE_URI) { Content = new StringContent(string.Empty), Headers = { Authorization = new AuthenticationHeaderValue("Bearer", chatAuth.Token) } });
 
             if (response.IsSuccessStatusCode)
             {
@@ -128,9 +124,7 @@ internal class RadarRESTChatter : IChatter
         if (response.IsSuccessStatusCode)
         {
             var responseJSON = await response.Content.ReadAsStringAsync();
-            var postedMessage = JsonSerializer.Deserialize<PostedMessage>(responseJSON);
-
-            return postedMessage;
+            return JsonSerializer.Deserialize<PostedMessage>(responseJSON);
         }
 
         return null;
@@ -213,8 +207,7 @@ internal class RadarRESTChatter : IChatter
     {
         try
         {
-            StringContent httpContent = new StringContent(string.Empty);
-            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_REFRESH_URI) { Content = httpContent, Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
+            var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Post, BOT_FRAMEWORK_REFRESH_URI) { Content = new StringContent(string.Empty), Headers = { Authorization = new AuthenticationHeaderValue("Bearer", activeConversation.Token) } });
 
             if (response.IsSuccessStatusCode)
             {

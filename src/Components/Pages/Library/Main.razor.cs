@@ -19,24 +19,21 @@ public class LibraryMain : ComponentBase
         __builder.AddComponentParameter(1, "DecoratorImageSource", "assets/images/decorators/spot_library_lg.png");
         __builder.AddComponentParameter(2, "DecoratorJustification", DecoratorJustification.Right);
         __builder.AddComponentParameter(3, "DecoratorIncludeMaxHeightScrollBuffer", true);
-        RenderFragment __compvalue15 = __builder2 => {
+        __builder.AddComponentParameter(4, "ChildContent", (RenderFragment)(__builder2 => {
             __builder2.OpenComponent(5, typeof(DecorationFrame));
             __builder2.AddComponentParameter(6, "DecoratorImageSource", "assets/images/decorators/groundmountains.png");
             __builder2.AddComponentParameter(7, "DecoratorJustification", DecoratorJustification.FullRight);
             __builder2.AddComponentParameter(8, "DecoratorIncludeMaxHeightScrollBuffer", true);
-            RenderFragment __compvalue16 = __builder3 => {
+            __builder2.AddComponentParameter(9, "ChildContent", (RenderFragment)(__builder3 => {
                 __builder3.OpenComponent(10, typeof(NavigationFrame));
-                RenderFragment __compvalue17 = __builder4 => {
+                __builder3.AddComponentParameter(11, "ChildContent", (RenderFragment)(__builder4 => {
                     __builder4.OpenComponent(12, typeof(LibraryMenu));
                     __builder4.CloseComponent();
-                };
-                __builder3.AddComponentParameter(11, "ChildContent", __compvalue17);
+                }));
                 __builder3.CloseComponent();
-            };
-            __builder2.AddComponentParameter(9, "ChildContent", __compvalue16);
+            }));
             __builder2.CloseComponent();
-        };
-        __builder.AddComponentParameter(4, "ChildContent", __compvalue15);
+        }));
         __builder.CloseComponent();
     }
 }
