@@ -1,5 +1,3 @@
-// Ignore Spelling: Pres Cong canonicalize
-
 namespace OBDEVAN.Santa.Mobile.Components.Pages
 {
     using Microsoft.AspNetCore.Components;
